@@ -1,0 +1,23 @@
+using UnityEngine;
+using System.Globalization;
+
+namespace EvtaRio.Library {
+	public static class Extensions {
+
+		public static int ToInt(this string value) {
+			return int.Parse(value, CultureInfo.InvariantCulture);
+		}
+
+		public static float ToFloat(this string value) {
+			return float.Parse(value, CultureInfo.InvariantCulture);
+		}
+
+		public static void SetAsFirstSibling(this GameObject gameObject) {
+			gameObject.transform.SetAsFirstSibling();
+		}
+
+		public static void SetAsLastSibling(this GameObject gameObject) {
+			gameObject.transform.SetAsLastSibling();
+		}
+	}
+}

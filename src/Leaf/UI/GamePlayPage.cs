@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.UI;
+using EvtaRio.Library;
+using Leaf.Data;
+
+namespace Leaf.UI {
+	public class GamePlayPage : MonoBehaviour {
+
+		/// <summary>
+		/// Shows the name of the stage played now.
+		/// </summary>
+		void Awake() {
+			int nameID = StaticBase<int, StageListData, StageListDataManager>.Instance.NowStageData.NameID;
+			this.GetComponent<Text>().text = StaticBase<int, LocalizedTextData, LocalizedTextDataManager>.Instance.Find(nameID).Text;
+		}
+
+		public void OnClickStage() {
+			UIService.OpenStageWindow();
+		}
+
+		public void OnClickStore() {
+			UIService.OpenStoreWindow();
+		}
+	}
+}
