@@ -17,8 +17,8 @@ public static class LeafServer {
 	static readonly Dictionary<string, string> auths = new Dictionary<string, string>();
 
 	/// <summary>
-	/// Answers on a thread of its own: FBSignUp.php makes a new auth for "f"; FBLogin.php answers a known "f" with
-	/// its auth, an unknown one with ERROR_CODE_0101.
+	/// Answers one request at a time on a thread of its own: FBSignUp.php makes a new auth for "f"; FBLogin.php
+	/// answers a known "f" with its auth, an unknown one with ERROR_CODE_0101.
 	/// </summary>
 	public static void Start(string prefix) {
 		HttpListener listener = new HttpListener();
@@ -34,25 +34,23 @@ public static class LeafServer {
 	static void Answer(HttpListenerContext context) {
 		string f = HttpUtility.ParseQueryString(new StreamReader(context.Request.InputStream).ReadToEnd())["f"] ?? string.Empty;
 		Dictionary<string, string> reply = new Dictionary<string, string>();
-		lock (auths) {
-			switch (context.Request.Url.AbsolutePath) {
-			case "/Leaf/WS/FBSignUp.php":
-				auths[f] = Guid.NewGuid().ToString("N");
+		switch (context.Request.Url.AbsolutePath) {
+		case "/Leaf/WS/FBSignUp.php":
+			auths[f] = Guid.NewGuid().ToString("N");
+			reply["f"] = f;
+			reply["a"] = auths[f];
+			break;
+		case "/Leaf/WS/FBLogin.php":
+			if (auths.ContainsKey(f)) {
 				reply["f"] = f;
 				reply["a"] = auths[f];
-				break;
-			case "/Leaf/WS/FBLogin.php":
-				if (auths.ContainsKey(f)) {
-					reply["f"] = f;
-					reply["a"] = auths[f];
-				} else {
-					reply["e"] = "ERROR_CODE_0101";
-				}
-				break;
-			default:
-				context.Response.StatusCode = 404;
-				break;
+			} else {
+				reply["e"] = "ERROR_CODE_0101";
 			}
+			break;
+		default:
+			context.Response.StatusCode = 404;
+			break;
 		}
 		Console.WriteLine(context.Request.Url.AbsolutePath + " f=" + f + " -> " + JsonSerializer.Serialize(reply));
 		using (StreamWriter writer = new StreamWriter(context.Response.OutputStream)) {
