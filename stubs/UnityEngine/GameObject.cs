@@ -47,13 +47,16 @@ namespace UnityEngine {
 		/// Calls the method on every component that has it, with value when the method takes one.
 		/// </summary>
 		public void SendMessage(string methodName, object value = null) {
-			Component[] receivers = this.components.Where(component => Engine.Method(component, methodName) != null).ToArray();
-			if (receivers.Length == 0) {
-				throw new MissingMethodException("SendMessage " + methodName + " has no receiver!");
+			bool received = false;
+			foreach (Component component in this.components.ToArray()) {
+				MethodInfo method = Engine.Method(component, methodName);
+				if (method != null) {
+					received = true;
+					method.Invoke(component, method.GetParameters().Length == 0 ? null : new[] { value });
+				}
 			}
-			foreach (Component receiver in receivers) {
-				MethodInfo method = Engine.Method(receiver, methodName);
-				method.Invoke(receiver, method.GetParameters().Length == 0 ? null : new[] { value });
+			if (!received) {
+				throw new MissingMethodException("SendMessage " + methodName + " has no receiver!");
 			}
 		}
 	}

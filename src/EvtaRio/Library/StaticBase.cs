@@ -29,13 +29,14 @@ namespace EvtaRio.Library {
 		void Load() {
 			string[] lines = Resources.Load<TextAsset>("Data/" + typeof(TData).Name).text.Split('\n').Select(line => line.TrimEnd('\r')).Where(line => line.Length > 0).ToArray();
 			FieldInfo[] fields = lines[0].Split('\t').Select(fieldName => typeof(TData).GetField(fieldName)).ToArray();
+			FieldInfo idField = typeof(TData).GetField("ID");
 			foreach (string line in lines.Skip(1)) {
 				string[] values = line.Split('\t');
 				TData data = new TData();
 				for (int i = 0; i < fields.Length; i++) {
 					fields[i].SetValue(data, Convert.ChangeType(values[i], fields[i].FieldType, CultureInfo.InvariantCulture));
 				}
-				this.dictData.Add((TKey)typeof(TData).GetField("ID").GetValue(data), data);
+				this.dictData.Add((TKey)idField.GetValue(data), data);
 			}
 		}
 
