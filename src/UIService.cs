@@ -171,9 +171,9 @@ public class UIService {
 		GameObject uiGameObject = GameObject.Instantiate(Resources.Load(uiFullPath)) as GameObject;
 		uiGameObject.transform.SetParent(MainUICanvas, false);
 		if (isFirst) {
-			uiGameObject.SetAsFirstSibling();
+			uiGameObject.transform.SetAsFirstSibling();
 		} else {
-			uiGameObject.SetAsLastSibling();
+			uiGameObject.transform.SetAsLastSibling();
 		}
 		DictAllUI.Add(uiPath, uiGameObject);
 		return uiGameObject.GetComponent<TUIController>();

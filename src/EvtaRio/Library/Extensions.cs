@@ -1,4 +1,3 @@
-using UnityEngine;
 using System.Globalization;
 
 namespace EvtaRio.Library {
@@ -10,14 +9,6 @@ namespace EvtaRio.Library {
 
 		public static float ToFloat(this string value) {
 			return float.Parse(value, CultureInfo.InvariantCulture);
-		}
-
-		public static void SetAsFirstSibling(this GameObject gameObject) {
-			gameObject.transform.SetAsFirstSibling();
-		}
-
-		public static void SetAsLastSibling(this GameObject gameObject) {
-			gameObject.transform.SetAsLastSibling();
 		}
 	}
 }
