@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using EvtaRio.Library;
 using Leaf;
 using Leaf.Data;
 using Leaf.UI;
@@ -135,7 +134,7 @@ public class UIService {
 
     public static void OpenQuestionWindow(int textID, Action onOK, Action onNO = null)
     {
-        OpenQuestionWindow(StaticBase<int, LocalizedTextData, LocalizedTextDataManager>.Instance.Find(textID).Text, onOK, onNO);
+        OpenQuestionWindow(LocalizedTextDataManager.Instance.Find(textID).Text, onOK, onNO);
     }
 
     public static void OpenQuestionWindow(string text, Action onOK, Action onNO = null) {

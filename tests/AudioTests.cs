@@ -1,5 +1,4 @@
 using UnityEngine;
-using EvtaRio.Library;
 using Leaf.Audio;
 using Leaf.Data;
 using Xunit;
@@ -9,7 +8,7 @@ public class AudioTests {
 	[Fact]
 	public void MusicWaitsForTheSettingAndSoundsStop() {
 		Scene.Start();
-		string clipName = StaticBase<int, ItemListData, ItemListDataManager>.Instance.Find(1).Sound;
+		string clipName = ItemListDataManager.Instance.Find(1).Sound;
 		SettingDataDynamic.Instance.musicState = false;
 		AudioService.PlayMusic(clipName);
 		Assert.Equal(clipName, AudioManager.Instance.audioMusic.clip.name);

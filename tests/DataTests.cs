@@ -38,24 +38,24 @@ public class DataTests {
 	[Fact]
 	public void TablesFollowTheirRules() {
 		Scene.Start();
-		LocalizedTextData question = StaticBase<int, LocalizedTextData, LocalizedTextDataManager>.Instance.Find(20041);
+		LocalizedTextData question = LocalizedTextDataManager.Instance.Find(20041);
 		SettingDataDynamic.Instance.languageState = 3;
 		Assert.Equal(question.French, question.Text);
 		SettingDataDynamic.Instance.languageState = 9;
 		Assert.Equal(question.English, question.Text);
 		Assert.StartsWith("Link", question.Text);
 
-		ItemListDataManager items = StaticBase<int, ItemListData, ItemListDataManager>.Instance;
+		ItemListDataManager items = ItemListDataManager.Instance;
 		Assert.Equal(2, items.CheckMix(1).MixID);
 		Assert.Null(items.CheckMix(2));
 
-		SceneObjectListDataManager sceneObjects = StaticBase<int, SceneObjectListData, SceneObjectListDataManager>.Instance;
+		SceneObjectListDataManager sceneObjects = SceneObjectListDataManager.Instance;
 		Assert.True(sceneObjects.GetIDIsUnlock(1));
 		Assert.False(sceneObjects.GetIDIsUnlock(2));
 		PlayerPrefs.SetInt("SCENE_OBJECT_PASS_KEY_1", 1);
 		Assert.True(sceneObjects.GetIDIsUnlock(2));
 
-		StageListDataManager stages = StaticBase<int, StageListData, StageListDataManager>.Instance;
+		StageListDataManager stages = StageListDataManager.Instance;
 		StageDataDynamic.Instance.SaveStageUnlock(1);
 		stages.GetUnlockStages();
 		Assert.Null(stages.nextWaitUnlockStage);

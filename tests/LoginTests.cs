@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using EvtaRio.Library;
 using Leaf;
 using Leaf.Data;
 using Xunit;
@@ -19,7 +18,7 @@ public class LoginTests {
 	}
 
 	static void AnswerQuestion(int textID, string button) {
-		Assert.Equal(StaticBase<int, LocalizedTextData, LocalizedTextDataManager>.Instance.Find(textID).Text, Scene.TextOf("QuestionWindow"));
+		Assert.Equal(LocalizedTextDataManager.Instance.Find(textID).Text, Scene.TextOf("QuestionWindow"));
 		GameObject.Find("QuestionWindow").SendMessage(button);
 	}
 

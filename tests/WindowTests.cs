@@ -1,5 +1,4 @@
 using UnityEngine;
-using EvtaRio.Library;
 using Leaf;
 using Leaf.Data;
 using Leaf.UI;
@@ -12,7 +11,7 @@ public class WindowTests {
 		Scene.Start();
 		bool closedBeforeCallBack = false;
 		UIService.OpenQuestionWindow(20041, () => closedBeforeCallBack = GameObject.Find("QuestionWindow") == null);
-		Assert.Equal(StaticBase<int, LocalizedTextData, LocalizedTextDataManager>.Instance.Find(20041).Text, Scene.TextOf("QuestionWindow"));
+		Assert.Equal(LocalizedTextDataManager.Instance.Find(20041).Text, Scene.TextOf("QuestionWindow"));
 		GameObject.Find("QuestionWindow").SendMessage("OnClickOK");
 		Assert.True(closedBeforeCallBack);
 

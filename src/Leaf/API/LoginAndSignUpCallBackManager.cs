@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EvtaRio.Library;
 using Leaf.Data;
 
 namespace Leaf.API {
@@ -60,7 +59,7 @@ namespace Leaf.API {
         {
             if (!isCancelled)
             {
-                UIService.OpenDialogWindow(StaticBase<string, ErrorCodeData, ErrorCodeDataManager>.Instance.Find("ERROR_CODE_9999").Text);
+                UIService.OpenDialogWindow(ErrorCodeDataManager.Instance.Find("ERROR_CODE_9999").Text);
             }
             OnCloseLoading();
         }
@@ -209,7 +208,7 @@ namespace Leaf.API {
 
         static void OnShowError(string errorCode)
         {
-            UIService.OpenDialogWindow(StaticBase<string, ErrorCodeData, ErrorCodeDataManager>.Instance.Find(errorCode).Text);
+            UIService.OpenDialogWindow(ErrorCodeDataManager.Instance.Find(errorCode).Text);
             OnCloseLoading();
         }
 

@@ -85,7 +85,7 @@ namespace Leaf.Data {
 		/// becomes 0. With Coin_Amount_Max at 999, SetCoin(1200) stores 999.
 		/// </summary>
 		public void SetCoin(int coin) {
-			coin = Mathf.Clamp(coin, 0, StaticBase<string, ConfigData, ConfigDataManager>.Instance.Find("Coin_Amount_Max").GetValueToInt());
+			coin = Mathf.Clamp(coin, 0, ConfigDataManager.Instance.Find("Coin_Amount_Max").GetValueToInt());
 			this.coinAmount = coin;
 			this.SetInt(COIN_KEY, this.coinAmount);
 			// The event carries the clamped value, not the requested one.
@@ -93,14 +93,14 @@ namespace Leaf.Data {
 		}
 
 		public void SetKey(int key) {
-			key = Mathf.Clamp(key, 0, StaticBase<string, ConfigData, ConfigDataManager>.Instance.Find("Key_Amount_Max").GetValueToInt());
+			key = Mathf.Clamp(key, 0, ConfigDataManager.Instance.Find("Key_Amount_Max").GetValueToInt());
 			this.keyAmount = key;
 			this.SetInt(KEY_KEY, this.keyAmount);
 			EventCenter<LeafEvent.EventType, object>.Notify(LeafEvent.EventType.ChangedKey, this.keyAmount);
 		}
 
 		public void SetTip(int tip) {
-			tip = Mathf.Clamp(tip, 0, StaticBase<string, ConfigData, ConfigDataManager>.Instance.Find("Tip_Amount_Max").GetValueToInt());
+			tip = Mathf.Clamp(tip, 0, ConfigDataManager.Instance.Find("Tip_Amount_Max").GetValueToInt());
 			this.tipAmount = tip;
 			this.SetInt(TIP_KEY, this.tipAmount);
 			EventCenter<LeafEvent.EventType, object>.Notify(LeafEvent.EventType.ChangedTip, this.tipAmount);
@@ -108,7 +108,7 @@ namespace Leaf.Data {
 
         public void SetEnergy(int energy)
         {
-            energy = Mathf.Clamp(energy, 0, StaticBase<string, ConfigData, ConfigDataManager>.Instance.Find("Energy_Amount_Max").GetValueToInt());
+            energy = Mathf.Clamp(energy, 0, ConfigDataManager.Instance.Find("Energy_Amount_Max").GetValueToInt());
             this.energyAmount = energy;
             this.SetInt(ENERGY_KEY, this.energyAmount);
             EventCenter<LeafEvent.EventType, object>.Notify(LeafEvent.EventType.ChangedEnergy, this.energyAmount);
@@ -116,7 +116,7 @@ namespace Leaf.Data {
 
         public void SetLeaf(int leaf)
         {
-            leaf = Mathf.Clamp(leaf, 0, StaticBase<string, ConfigData, ConfigDataManager>.Instance.Find("Leaf_Amount_Max").GetValueToInt());
+            leaf = Mathf.Clamp(leaf, 0, ConfigDataManager.Instance.Find("Leaf_Amount_Max").GetValueToInt());
             this.leafAmount = leaf;
             this.SetInt(LEAF_KEY, this.leafAmount);
             EventCenter<LeafEvent.EventType, object>.Notify(LeafEvent.EventType.ChangedLeaf, this.leafAmount);
@@ -157,7 +157,7 @@ namespace Leaf.Data {
         /// </summary>
         public int GetEnergy()
         {
-            return this.GetInt(ENERGY_KEY, StaticBase<string, ConfigData, ConfigDataManager>.Instance.Find("Start_Energy").GetValueToInt());
+            return this.GetInt(ENERGY_KEY, ConfigDataManager.Instance.Find("Start_Energy").GetValueToInt());
         }
 
         public int GetLeaf()

@@ -21,11 +21,11 @@ namespace Leaf.Data {
 		/// Deletes the keys of every stage and scene object in the tables, and the stage played now.
 		/// </summary>
 		public void Clean() {
-			foreach (StageListData stage in StaticBase<int, StageListData, StageListDataManager>.Instance.ToArray()) {
+			foreach (StageListData stage in StageListDataManager.Instance.ToArray()) {
 				this.DeleteKey(STAGE_UNLOCK_KEY + stage.ID);
 				this.DeleteKey(STAGE_PASS_KEY + stage.ID);
 			}
-			foreach (SceneObjectListData sceneObject in StaticBase<int, SceneObjectListData, SceneObjectListDataManager>.Instance.ToArray()) {
+			foreach (SceneObjectListData sceneObject in SceneObjectListDataManager.Instance.ToArray()) {
 				this.DeleteKey(SCENE_OBJECT_PASS_KEY + sceneObject.ID);
 			}
 			this.DeleteKey(NOW_PLAY_STAGE_KEY);

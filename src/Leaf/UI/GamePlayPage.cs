@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using EvtaRio.Library;
 using Leaf.Data;
 
 namespace Leaf.UI {
@@ -10,8 +9,8 @@ namespace Leaf.UI {
 		/// Shows the name of the stage played now.
 		/// </summary>
 		void Awake() {
-			int nameID = StaticBase<int, StageListData, StageListDataManager>.Instance.NowStageData.NameID;
-			this.GetComponent<Text>().text = StaticBase<int, LocalizedTextData, LocalizedTextDataManager>.Instance.Find(nameID).Text;
+			int nameID = StageListDataManager.Instance.NowStageData.NameID;
+			this.GetComponent<Text>().text = LocalizedTextDataManager.Instance.Find(nameID).Text;
 		}
 
 		public void OnClickStage() {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Linq;
-using EvtaRio.Library;
 using Leaf.Data;
 
 namespace Leaf.UI {
@@ -11,9 +10,9 @@ namespace Leaf.UI {
 		/// Lists the unlocked stages by ID and name; the stage that waits to be unlocked is marked as locked.
 		/// </summary>
 		void Awake() {
-			StageListDataManager stageListDataManager = StaticBase<int, StageListData, StageListDataManager>.Instance;
+			StageListDataManager stageListDataManager = StageListDataManager.Instance;
 			this.GetComponent<Text>().text = string.Join(", ", stageListDataManager.GetUnlockStages().Select(stage =>
-				stage.ID + " " + StaticBase<int, LocalizedTextData, LocalizedTextDataManager>.Instance.Find(stage.NameID).Text
+				stage.ID + " " + LocalizedTextDataManager.Instance.Find(stage.NameID).Text
 				+ (stage == stageListDataManager.nextWaitUnlockStage ? " (locked)" : "")));
 		}
 
