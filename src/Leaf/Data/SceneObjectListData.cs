@@ -23,7 +23,7 @@ namespace Leaf.Data {
 	public class SceneObjectListDataManager: StaticBase<int, SceneObjectListData, SceneObjectListDataManager> {
 
 		/// <summary>
-		/// nowStage is not read by the code shown here.
+		/// nowStage is never read.
 		/// </summary>
 		int nowStage = 0;
 
@@ -38,16 +38,16 @@ namespace Leaf.Data {
             if (this.dictUnlockData == null)
             {
                 this.dictUnlockData = new Dictionary<int, List<int>>();
-                foreach (SceneObjectListData ditData in this.ToArray())
+                foreach (SceneObjectListData data in this.ToArray())
                 {
                     // The index maps UnlockObjectID to the IDs that unlock it; rows with 0 land
                     // under key 0.
-                    if (!dictUnlockData.ContainsKey(ditData.UnlockObjectID))
+                    if (!dictUnlockData.ContainsKey(data.UnlockObjectID))
                     {
-                        dictUnlockData.Add(ditData.UnlockObjectID, new List<int>());
+                        dictUnlockData.Add(data.UnlockObjectID, new List<int>());
                     }
                     
-                    dictUnlockData[ditData.UnlockObjectID].Add(ditData.ID);
+                    dictUnlockData[data.UnlockObjectID].Add(data.ID);
                 }
             }
 
