@@ -205,9 +205,9 @@ namespace Leaf.Data {
             return this.GetInt(TEST_KEY, 0);
         }
 
-        public void SetTest(int coin)
+        public void SetTest(int test)
         {
-            this.SetInt(TEST_KEY, coin);
+            this.SetInt(TEST_KEY, test);
         }
 
         /// <summary>
