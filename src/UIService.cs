@@ -36,7 +36,7 @@ public class UIService {
 			if (_MainUICanvas == null) {
 				_MainUICanvas = GameObject.FindWithTag("Main UI Canvas").transform;
 			}
-			return _MainUICanvas.transform;
+			return _MainUICanvas;
 		}
 	}
 
