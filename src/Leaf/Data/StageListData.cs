@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using EvtaRio.Library;
 namespace Leaf.Data
@@ -44,12 +43,12 @@ namespace Leaf.Data
 			}
 
 			foreach (StageListData data in this.ToArray()) {
-				bool isUnlocked = unlockStages.FindIndex(new Predicate<StageListData>( (item) => {
+				bool isUnlocked = unlockStages.FindIndex((item) => {
 					return item.ID == data.ID;
-				})) != -1;
-				bool isBackUnlocked = unlockStages.FindIndex(new Predicate<StageListData>( (item) => {
+				}) != -1;
+				bool isBackUnlocked = unlockStages.FindIndex((item) => {
 					return data.BackID == item.ID;
-				})) != -1;
+				}) != -1;
 				// Only IDs below 100 can be the next stage. When several qualify, the last in
 				// table order wins.
 				if (data.ID < 100 && !isUnlocked && isBackUnlocked && StageDataDynamic.Instance.GetStagePass(data.BackID)) {
